@@ -362,8 +362,8 @@ namespace keys2xinput_gui
             // One wheel notch equals 5 units (0.05 degree). For example, a 4500..9000 range gives
             // 900 partitions.
             sl_diag_up.MouseWheelBarPartitions = (int)((sl_diag_up.Maximum - sl_diag_up.Minimum) / 5);
-            sl_strafes.MouseWheelBarPartitions = (int)((sl_diag_up.Maximum - sl_diag_up.Minimum) / 5);
-            sl_diag_down.MouseWheelBarPartitions = (int)((sl_diag_up.Maximum - sl_diag_up.Minimum) / 5);
+            sl_strafes.MouseWheelBarPartitions = (int)((sl_strafes.Maximum - sl_strafes.Minimum) / 5);
+            sl_diag_down.MouseWheelBarPartitions = (int)((sl_diag_down.Maximum - sl_diag_down.Minimum) / 5);
         }
 
         public override void SetGUIType()

@@ -1,0 +1,9 @@
+namespace keys2xinput_gui
+{
+    /// <summary>
+    /// (Placeholder until its tab's job is done.)
+    /// </summary>
+    public class UCConfigButtons : UCBase
+    {
+    }
+}
