@@ -1,0 +1,12 @@
+using Xunit;
+
+namespace keys2xinput.Tests
+{
+    /// <summary>
+    /// Tests of the GUI share one registry and profiles folder, so they run one at a time.
+    /// </summary>
+    [CollectionDefinition("GUI", DisableParallelization = true)]
+    public class GuiCollection
+    {
+    }
+}
