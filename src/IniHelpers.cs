@@ -67,6 +67,29 @@ namespace keys2xinput_gui
             profile[section][key] = value.ToString(CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// A signed decimal value, for keys that may be negative (the confine paddings);
+        /// defaultValue when the key is missing or is not such a number.
+        /// </summary>
+        public static int GetInt32Ini(ref IniData profile, string section, string key, int defaultValue)
+        {
+            string text = GetRaw(ref profile, section, key);
+            return text != null && int.TryParse(text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : defaultValue;
+        }
+
+        /// <summary>
+        /// Writes the value as signed text; as SetUInt32Ini with overrideValue false, a missing key
+        /// is not added for a 0.
+        /// </summary>
+        public static void SetInt32Ini(ref IniData profile, string section, string key, int value)
+        {
+            if (value == 0 && GetRaw(ref profile, section, key) == null)
+                return;
+            if (!profile.Sections.ContainsSection(section))
+                profile.Sections.AddSection(section);
+            profile[section][key] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
         private static float GetFloatIni(ref IniData profile, string section, string key, float defaultValue)
         {
             string text = GetRaw(ref profile, section, key);

@@ -28,6 +28,9 @@ namespace keys2xinput_gui
         public DialogChangeBindText DialogChangeBindText = new DialogChangeBindText();
         public ConfigStickText ConfigStickText = new ConfigStickText();
         public ConfigDpadText ConfigDpadText = new ConfigDpadText();
+        public ConfigButtonsText ConfigButtonsText = new ConfigButtonsText();
+        public ConfigOptionsText ConfigOptionsText = new ConfigOptionsText();
+        public ConfigExpertText ConfigExpertText = new ConfigExpertText();
     }
 
     public class GenericText
@@ -185,6 +188,28 @@ namespace keys2xinput_gui
         public string lb_enable_hat;
         public string tooltip_socd_dpad;
         public string tooltip_socd_hat;
+    }
+
+    public class ConfigButtonsText
+    {
+        public string tooltip_strength;
+    }
+
+    public class ConfigOptionsText
+    {
+        public string lb_emulate;
+        public string lb_gui_type;
+        public string lb_confine;
+        public string bt_confine;
+        public string gui_fortnite_basic;
+        public string gui_fortnite_advanced;
+        public string gui_generic;
+        public string gui_expert;
+    }
+
+    public class ConfigExpertText
+    {
+        public string msg_err_parse;
     }
 
     public static class K2XLangSupport
