@@ -143,5 +143,13 @@ namespace keys2xinput_gui
         {
             SetValue("last_update_check", lastUpdateCheck.ToString());
         }
+
+        /// <summary>
+        /// The update server's address: the maker's, unless update_server names another.
+        /// </summary>
+        public static string GetUpdateServer()
+        {
+            return GetString("update_server", "https://update.keys2xinput.example/");
+        }
     }
 }
