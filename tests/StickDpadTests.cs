@@ -15,7 +15,7 @@ namespace keys2xinput.Tests
         /// <summary>
         /// Starts with a bundled profile, after edit (if given) has changed its file.
         /// </summary>
-        private static MainForm StartWith(string profile, Action<IniData> edit = null)
+        internal static MainForm StartWith(string profile, Action<IniData> edit = null)
         {
             Harness.NewUser();
             // The program has run once, so the profile set below is this version's choice.
@@ -34,7 +34,7 @@ namespace keys2xinput.Tests
             return Harness.Start();
         }
 
-        private static IniData Read(string path)
+        internal static IniData Read(string path)
         {
             return new FileIniDataParser().ReadFile(path, Encoding.ASCII);
         }
