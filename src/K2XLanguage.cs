@@ -28,6 +28,7 @@ namespace keys2xinput_gui
         public DialogChangeBindText DialogChangeBindText = new DialogChangeBindText();
         public ConfigStickText ConfigStickText = new ConfigStickText();
         public ConfigDpadText ConfigDpadText = new ConfigDpadText();
+        public ManageProfilesText ManageProfilesText = new ManageProfilesText();
     }
 
     public class GenericText
@@ -185,6 +186,18 @@ namespace keys2xinput_gui
         public string lb_enable_hat;
         public string tooltip_socd_dpad;
         public string tooltip_socd_hat;
+    }
+
+    public class ManageProfilesText
+    {
+        public string bt_activate;
+        public string bt_import;
+        public string bt_new;
+        public string lb_new_name;
+        public string lb_profile_files;
+        public string lb_err_name;
+        public string lb_err_name_taken;
+        public string lb_err_import;
     }
 
     public static class K2XLangSupport
