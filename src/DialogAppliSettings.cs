@@ -201,7 +201,8 @@ namespace keys2xinput_gui
                 }
                 else
                 {
-                    MForm.core_as_admin = false;
+                    // Stays on when already elevated; off when the elevation was refused.
+                    MForm.core_as_admin = K2XCommon.IsElevated();
                     K2XRegistry.SetRunAsAdminValue(MForm.core_as_admin);
                     K2XCoreClient.StartCoreFromGUI(MForm);
                     MForm.OnCoreStatusChanged_GUI();

@@ -63,6 +63,7 @@ namespace keys2xinput_gui
         public string lb_err_core;
         public string lb_err_find_profile;
         public string tooltip_minimize;
+        public string msg_v1_running;
     }
 
     public class StatusesText
