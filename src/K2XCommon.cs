@@ -54,11 +54,14 @@ namespace keys2xinput_gui
         /// <summary>
         /// When asAdmin is set and this process is not elevated, starts the program again
         /// elevated, with the same arguments, and returns true: the caller then closes. Otherwise
-        /// false. showError tells whether a refused elevation is reported.
+        /// false. showError tells whether a refused elevation is reported. A copy started this way
+        /// that still is not elevated (runas elevates nothing away from Windows) runs as it is,
+        /// instead of starting yet another.
         /// </summary>
         public static bool CheckForAdminPrivileges(bool asAdmin, bool showError)
         {
-            if (!asAdmin || IsElevated())
+            const string ELEVATION_ASKED = "KEYS2XINPUT_ELEVATION_ASKED";
+            if (!asAdmin || IsElevated() || Environment.GetEnvironmentVariable(ELEVATION_ASKED) != null)
                 return false;
             try
             {
@@ -69,6 +72,7 @@ namespace keys2xinput_gui
                     Verb = "runas",
                     Arguments = args.Length > 1 ? "\"" + args[1] + "\"" : ""
                 };
+                Environment.SetEnvironmentVariable(ELEVATION_ASKED, "1");
                 Process.Start(info);
                 return true;
             }

@@ -236,10 +236,10 @@ namespace keys2xinput.Tests
         /// <summary>
         /// Root counts as elevated, so the program runs here as the user nobody, with a HOME of its
         /// own holding this registry. Mono ignores the runas verb, so the program it starts is not
-        /// elevated either and starts it again in turn: the test ends them by their process group.
+        /// elevated either: that one runs as it is. The test ends them by their process group.
         /// </summary>
         [Fact]
-        public void StartAsAdminWhenNotElevatedStartsTheProgramAgainAndCloses()
+        public void StartAsAdminWhenNotElevatedStartsTheProgramAgainOnceAndCloses()
         {
             K2XRegistry.SetRunAsAdminValue(true);
             string home = Environment.GetEnvironmentVariable("HOME");
@@ -256,8 +256,8 @@ namespace keys2xinput.Tests
                 {
                     Assert.True(first.WaitForExit(30000));
                     Assert.Equal(0, first.ExitCode);
-                    Assert.Contains(group(), pid => File.ReadAllText("/proc/" + pid + "/cmdline").Contains("keys2xinput.exe"));
-                    Assert.False(Directory.Exists(Path.Combine(user, ".k2x-winapi")));
+                    Thread.Sleep(5000);
+                    Assert.Single(group(), pid => File.ReadAllText("/proc/" + pid + "/cmdline").Contains("keys2xinput.exe"));
                 }
                 finally
                 {
