@@ -118,9 +118,9 @@ namespace keys2xinput_gui
 
         private void bt_readme_Click(object sender, EventArgs e)
         {
-            // The path is lower-cased first so the executable name matches regardless of its
-            // casing; the readme is expected next to the executable.
-            String readMe = Process.GetCurrentProcess().MainModule.FileName.ToLower().Replace("keys2xinput.exe", "readme.txt");
+            // The readme is expected next to the executable (under Mono the process's main module
+            // is the mono binary, so the program's own assembly gives the folder).
+            String readMe = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "readme.txt");
             // A missing readme does nothing; no message is shown.
             if (File.Exists(readMe))
             {
@@ -134,6 +134,8 @@ namespace keys2xinput_gui
                 }
                 catch (Exception)
                 {
+                    // Mono's shell execute fails here; LaunchWebsite opens the file its own way.
+                    K2XCommon.LaunchWebsite(readMe);
                 }
             }
         }

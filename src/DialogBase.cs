@@ -15,16 +15,17 @@ namespace keys2xinput_gui
 
         public MainForm MForm;
         public Panel pn_container;
+        private RoundButton bt_close;
         private Font TitleFont;
 
         public DialogBase()
         {
             pn_container = new Panel();
+            bt_close = new RoundButton();
             SuspendLayout();
             pn_container.BackColor = Color.Transparent;
-            pn_container.Dock = DockStyle.Fill;
+            pn_container.Location = new Point(0, TITLE_HEIGHT);
             pn_container.Name = "pn_container";
-            Padding = new Padding(0, TITLE_HEIGHT, 0, 0);
             AutoScaleMode = AutoScaleMode.None;
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.CenterParent;
@@ -32,12 +33,37 @@ namespace keys2xinput_gui
             MaximizeBox = false;
             MinimizeBox = false;
             DoubleBuffered = true;
+            // The close button of the title strip, with the main window's close image (index 6).
+            bt_close.Name = "bt_close";
+            bt_close.Size = new Size(TITLE_HEIGHT - 2, TITLE_HEIGHT - 2);
+            bt_close.FlatStyle = FlatStyle.Flat;
+            bt_close.FlatAppearance.BorderSize = 0;
+            bt_close.ImageIndex = 6;
+            bt_close.TabStop = false;
+            bt_close.Cursor = Cursors.Hand;
+            bt_close.Click += new EventHandler(bt_close_Click);
             Controls.Add(pn_container);
+            Controls.Add(bt_close);
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Closing from the title strip cancels the dialog, modal or not.
+        /// </summary>
+        private void bt_close_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
         }
 
         protected override void OnLoad(EventArgs e)
         {
+            // A dialog shown without an owner is centred on MForm: Mono centres only on an owner.
+            if (Owner == null && StartPosition == FormStartPosition.CenterParent)
+                Location = new Point(MForm.Left + (MForm.Width - Width) / 2, MForm.Top + (MForm.Height - Height) / 2);
+            // Set here, as the dialog's own size is known only now.
+            pn_container.Bounds = new Rectangle(0, TITLE_HEIGHT, ClientSize.Width, ClientSize.Height - TITLE_HEIGHT);
+            bt_close.Location = new Point(ClientSize.Width - TITLE_HEIGHT + 1, 1);
             SetColorMode();
             SetFontMode();
             SetLanguageMode();
@@ -48,6 +74,7 @@ namespace keys2xinput_gui
         {
             BackColor = MForm.cm_background[MForm.colorMode];
             ForeColor = MForm.cm_foreground[MForm.colorMode];
+            K2XColor.SetColor_TitleMenuButton(MForm, ref bt_close);
             Invalidate();
         }
 

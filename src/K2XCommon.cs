@@ -108,11 +108,18 @@ namespace keys2xinput_gui
             return Marshal.PtrToStringUni(cds.lpData, cds.cbData / 2).TrimEnd('\0');
         }
 
+        /// <summary>
+        /// Opens an address or a file in the program the desktop gives it. Away from Windows
+        /// xdg-open is run directly: Mono's shell execute stops before its own xdg-open step.
+        /// </summary>
         public static void LaunchWebsite(string url)
         {
             try
             {
-                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
+                else
+                    Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
             }
             catch (Exception) { /*No browser*/ }
         }
