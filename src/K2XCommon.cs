@@ -54,11 +54,14 @@ namespace keys2xinput_gui
         /// <summary>
         /// When asAdmin is set and this process is not elevated, starts the program again
         /// elevated, with the same arguments, and returns true: the caller then closes. Otherwise
-        /// false. showError tells whether a refused elevation is reported.
+        /// false. showError tells whether a refused elevation is reported. A copy started this way
+        /// that still is not elevated (runas elevates nothing away from Windows) runs as it is,
+        /// instead of starting yet another.
         /// </summary>
         public static bool CheckForAdminPrivileges(bool asAdmin, bool showError)
         {
-            if (!asAdmin || IsElevated())
+            const string ELEVATION_ASKED = "KEYS2XINPUT_ELEVATION_ASKED";
+            if (!asAdmin || IsElevated() || Environment.GetEnvironmentVariable(ELEVATION_ASKED) != null)
                 return false;
             try
             {
@@ -69,6 +72,7 @@ namespace keys2xinput_gui
                     Verb = "runas",
                     Arguments = args.Length > 1 ? "\"" + args[1] + "\"" : ""
                 };
+                Environment.SetEnvironmentVariable(ELEVATION_ASKED, "1");
                 Process.Start(info);
                 return true;
             }
@@ -108,11 +112,18 @@ namespace keys2xinput_gui
             return Marshal.PtrToStringUni(cds.lpData, cds.cbData / 2).TrimEnd('\0');
         }
 
+        /// <summary>
+        /// Opens an address or a file in the program the desktop gives it. Away from Windows
+        /// xdg-open is run directly: Mono's shell execute stops before its own xdg-open step.
+        /// </summary>
         public static void LaunchWebsite(string url)
         {
             try
             {
-                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
+                else
+                    Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
             }
             catch (Exception) { /*No browser*/ }
         }

@@ -31,6 +31,7 @@ namespace keys2xinput_gui
         public ConfigButtonsText ConfigButtonsText = new ConfigButtonsText();
         public ConfigOptionsText ConfigOptionsText = new ConfigOptionsText();
         public ConfigExpertText ConfigExpertText = new ConfigExpertText();
+        public ManageProfilesText ManageProfilesText = new ManageProfilesText();
     }
 
     public class GenericText
@@ -66,6 +67,7 @@ namespace keys2xinput_gui
         public string lb_err_core;
         public string lb_err_find_profile;
         public string tooltip_minimize;
+        public string msg_v1_running;
     }
 
     public class StatusesText
@@ -210,6 +212,18 @@ namespace keys2xinput_gui
     public class ConfigExpertText
     {
         public string msg_err_parse;
+    }
+
+    public class ManageProfilesText
+    {
+        public string bt_activate;
+        public string bt_import;
+        public string bt_new;
+        public string lb_new_name;
+        public string lb_profile_files;
+        public string lb_err_name;
+        public string lb_err_name_taken;
+        public string lb_err_import;
     }
 
     public static class K2XLangSupport
