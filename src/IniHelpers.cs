@@ -38,6 +38,13 @@ namespace keys2xinput_gui
             return profile.Sections.ContainsSection(section) ? profile[section][key] : null;
         }
 
+        private static void SetRaw(ref IniData profile, string section, string key, string text)
+        {
+            if (!profile.Sections.ContainsSection(section))
+                profile.Sections.AddSection(section);
+            profile[section][key] = text;
+        }
+
         /// <summary>
         /// The value as an unsigned number (decimal, or hexadecimal with 0x); defaultValue when
         /// the key is missing or is not such a number.
@@ -62,9 +69,7 @@ namespace keys2xinput_gui
         {
             if (!overrideValue && value == 0 && GetRaw(ref profile, section, key) == null)
                 return;
-            if (!profile.Sections.ContainsSection(section))
-                profile.Sections.AddSection(section);
-            profile[section][key] = value.ToString(CultureInfo.InvariantCulture);
+            SetRaw(ref profile, section, key, value.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -85,9 +90,7 @@ namespace keys2xinput_gui
         {
             if (value == 0 && GetRaw(ref profile, section, key) == null)
                 return;
-            if (!profile.Sections.ContainsSection(section))
-                profile.Sections.AddSection(section);
-            profile[section][key] = value.ToString(CultureInfo.InvariantCulture);
+            SetRaw(ref profile, section, key, value.ToString(CultureInfo.InvariantCulture));
         }
 
         private static float GetFloatIni(ref IniData profile, string section, string key, float defaultValue)
@@ -98,9 +101,7 @@ namespace keys2xinput_gui
 
         private static void SetFloatIni(ref IniData profile, string section, string key, float value)
         {
-            if (!profile.Sections.ContainsSection(section))
-                profile.Sections.AddSection(section);
-            profile[section][key] = value.ToString("0.00", CultureInfo.InvariantCulture);
+            SetRaw(ref profile, section, key, value.ToString("0.00", CultureInfo.InvariantCulture));
         }
 
         private static string StickSection(bool bIsLeftThumbStick)

@@ -19,14 +19,21 @@ namespace keys2xinput_gui
         }
 
         /// <summary>
+        /// The profiles that ship with the program, beside the executable.
+        /// </summary>
+        public static string GetShippedProfilesFolder()
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profiles");
+        }
+
+        /// <summary>
         /// Writes every shipped profile into the profiles folder, replacing files of the same
         /// name, and returns the path of the 'k2x' profile.
         /// </summary>
         public static string DumpAllProfiles()
         {
             string folder = GetProfilesFolder();
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profiles");
-            foreach (string file in Directory.GetFiles(shipped, "*.ini"))
+            foreach (string file in Directory.GetFiles(GetShippedProfilesFolder(), "*.ini"))
             {
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
             }

@@ -208,7 +208,7 @@ namespace keys2xinput_gui
             try
             {
                 FileIniDataParser parser = new FileIniDataParser();
-                string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profiles", K2XFolder.DEFAULT_PROFILE + ".ini");
+                string shipped = Path.Combine(K2XFolder.GetShippedProfilesFolder(), K2XFolder.DEFAULT_PROFILE + ".ini");
                 IniData profile = parser.ReadFile(shipped, Encoding.ASCII);
 
                 int index = dialog.GetResultSelectedIndex();

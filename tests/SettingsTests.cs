@@ -10,8 +10,6 @@ namespace keys2xinput.Tests
     [Collection("GUI")]
     public class SettingsTests
     {
-        private static Exception failure;
-
         /// <summary>
         /// Shows a dialog of the main window without blocking, as the title buttons show it modally.
         /// </summary>
@@ -21,24 +19,6 @@ namespace keys2xinput.Tests
             dlg.Show();
             Harness.Pump();
             return dlg;
-        }
-
-        /// <summary>
-        /// Drives the next modal dialog of type T once it is shown; a failure closes it.
-        /// </summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null)
-                    return;
-                t.Dispose();
-                try { act(f); }
-                catch (Exception ex) { failure = ex; f.Close(); }
-            };
-            t.Start();
         }
 
         [Fact]
@@ -76,10 +56,10 @@ namespace keys2xinput.Tests
             MainForm mf = Harness.Start();
             DialogAppliSettings dlg = Open<DialogAppliSettings>(mf);
             string shown = null, lastOnly = null;
-            failure = null;
-            WhenShown<DialogChangeHotKey>(hk =>
+            Harness.AnswerFailure = null;
+            Harness.Answer<DialogChangeHotKey>(hk =>
             {
-                WhenShown<DialogChangeBind>(b => { b.newKey = (byte)'A'; b.DialogResult = DialogResult.OK; });
+                Harness.Answer<DialogChangeBind>(b => { b.newKey = (byte)'A'; b.DialogResult = DialogResult.OK; });
                 Harness.Click(Harness.Get<Button>(hk, "bt_hotkey"));
                 CheckBox alt = Harness.Get<CheckBox>(hk, "ts_alt"), ctrl = Harness.Get<CheckBox>(hk, "ts_ctrl"), shift = Harness.Get<CheckBox>(hk, "ts_shift");
                 Label text = Harness.Get<Label>(hk, "lb_complete_hotkey");
@@ -96,7 +76,7 @@ namespace keys2xinput.Tests
             Harness.Click(Harness.Get<Button>(dlg, "bt_change_hotkey"));
             dlg.Close();
             mf.Dispose();
-            Assert.Null(failure);
+            Assert.Null(Harness.AnswerFailure);
             Assert.Equal("CTRL + SHIFT + 'A'", shown);
             Assert.Equal("SHIFT + 'A'", lastOnly);
 
