@@ -418,7 +418,9 @@ namespace keys2xinput_gui
         public void InvalidateTitle()
         {
             // Invalidate current rectangle
-            Rectangle rect = new Rectangle(7 + Resources.v2f_40x34.Width + 2, 0, bt_color_mode.Location.X, bt_close.Height);
+            Bitmap logo = Resources.v2f_40x34;
+            Rectangle rect = new Rectangle(7 + logo.Width + 2, 0, bt_color_mode.Location.X, bt_close.Height);
+            logo.Dispose();
             rect.Width -= rect.X;
             Invalidate(rect);
         }
@@ -438,13 +440,15 @@ namespace keys2xinput_gui
 
             base.OnPaint(e);
 
-            int width = Resources.v2f_40x34.Width;
-            int height = Resources.v2f_40x34.Height;
+            Bitmap logo = Resources.v2f_40x34;
+            int width = logo.Width;
+            int height = logo.Height;
 
             RectangleF rectangle = new RectangleF(0, 0, bt_color_mode.Location.X, bt_close.Height);
             e.Graphics.SetClip(rectangle);
 
-            e.Graphics.DrawImage(Resources.v2f_40x34, 7, 0, width, height);
+            e.Graphics.DrawImage(logo, 7, 0, width, height);
+            logo.Dispose();
 
             // Draw TitleFont
             rectangle.X = 7 + width + 2;

@@ -18,6 +18,7 @@ namespace keys2xinput_gui
         private const int pn_download_stayup_time = 10000;
         private const float DEFAULT_FONT_SIZE_BINDS_BUTTON = 9.25F;
 
+        private Bitmap model_image;
         private int model_image_width;
         private int model_image_height;
 
@@ -76,15 +77,17 @@ namespace keys2xinput_gui
             lb_download.Location = new Point(lb_download.Location.X, Height);
             pb_download.Location = new Point(pb_download.Location.X, Height);
 
-            // The image size is cached once so the preview paint does not query the resource on
-            // every frame.
-            model_image_width = Resources.model.Width;
-            model_image_height = Resources.model.Height;
+            // The image and its size are cached once so the preview paint does not load the
+            // resource on every frame.
+            model_image = Resources.model;
+            model_image_width = model_image.Width;
+            model_image_height = model_image.Height;
         }
 
         private void UCConfigStick_Disposed(object sender, EventArgs e)
         {
             info_tooltip.Dispose();
+            model_image.Dispose();
 
             if (circlePen != null)
             {
@@ -1121,7 +1124,8 @@ namespace keys2xinput_gui
                 ia.SetColorMatrix(cm);
                 // The model is placed so three quarters of its height sits above the centre.
                 Rectangle dest = new Rectangle((int)(centerPoint.X - model_image_width * 0.5f), (int)(centerPoint.Y - model_image_height * 0.75f), model_image_width, model_image_height);
-                e.Graphics.DrawImage(Resources.model, dest, 0, 0, model_image_width, model_image_height, GraphicsUnit.Pixel, ia);
+                e.Graphics.DrawImage(model_image, dest, 0, 0, model_image_width, model_image_height, GraphicsUnit.Pixel, ia);
+                ia.Dispose();
             }
         }
 

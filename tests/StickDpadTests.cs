@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -91,6 +92,27 @@ namespace keys2xinput.Tests
                 Assert.Equal("70.50", Harness.Get<TextBox>(tab, "tb_diag_up").Text);
                 Assert.Equal("80.00", Harness.Get<TextBox>(tab, "tb_speed").Text);
                 Assert.True(Harness.Get<CheckBox>(tab, "ts_enable_modifier").Checked);
+            }
+            finally
+            {
+                mf.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LeftStickPreviewRepaintsKeepNoImages()
+        {
+            MainForm mf = StartWith("k2x.ini");
+            try
+            {
+                Panel preview = Harness.Get<Panel>(Harness.Tab(mf), "pn_angles");
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                long before = Process.GetCurrentProcess().WorkingSet64;
+                for (int i = 0; i < 2000; i++)
+                    preview.Refresh();
+                // A model image loaded by each repaint and never freed grew the process by some 36 MB.
+                Assert.InRange(Process.GetCurrentProcess().WorkingSet64 - before, long.MinValue, 10L << 20);
             }
             finally
             {
