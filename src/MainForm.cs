@@ -43,6 +43,8 @@ namespace keys2xinput_gui
         //## AutoUpdate END ##
 
         UCBase uc_selected = null;
+        // The title logo, loaded once for the window's lifetime so painting does not load it again.
+        readonly Bitmap logo = Resources.v2f_40x34;
         Font TitleFont;
         Font ProfileFont;
         public string ProfileText = "";
@@ -418,9 +420,7 @@ namespace keys2xinput_gui
         public void InvalidateTitle()
         {
             // Invalidate current rectangle
-            Bitmap logo = Resources.v2f_40x34;
             Rectangle rect = new Rectangle(7 + logo.Width + 2, 0, bt_color_mode.Location.X, bt_close.Height);
-            logo.Dispose();
             rect.Width -= rect.X;
             Invalidate(rect);
         }
@@ -440,7 +440,6 @@ namespace keys2xinput_gui
 
             base.OnPaint(e);
 
-            Bitmap logo = Resources.v2f_40x34;
             int width = logo.Width;
             int height = logo.Height;
 
@@ -448,7 +447,6 @@ namespace keys2xinput_gui
             e.Graphics.SetClip(rectangle);
 
             e.Graphics.DrawImage(logo, 7, 0, width, height);
-            logo.Dispose();
 
             // Draw TitleFont
             rectangle.X = 7 + width + 2;
