@@ -23,7 +23,7 @@ namespace keys2xinput_gui
         private const string V1_WINDOW_CLASS = "K2X_Core";
 
         private const int WM_CLOSE = 0x0010;
-        private const int WM_USER = 0x0400;
+        public const int WM_USER = 0x0400;
         private const int WM_CORE_GET_STATUS = WM_USER + 1;
         private const int WM_CORE_GET_ENABLED = WM_USER + 2;
         private const int WM_CORE_UPDATE_CONFIG = WM_USER + 3;

@@ -512,9 +512,9 @@ namespace keys2xinput_gui
         {
             // The core posts this message: a nonzero WParam means remapping is enabled, and LParam
             // is the status code. Returning 1 acknowledges it.
-            if (m.Msg == 0x0400) // core status notification
+            if (m.Msg == K2XCoreClient.WM_USER) // core status notification
             {
-                core_remap_enabled = (m.WParam == IntPtr.Zero) ? false : true;
+                core_remap_enabled = m.WParam != IntPtr.Zero;
                 core_status = (int)m.LParam;
                 OnCoreStatusChanged_GUI();
                 m.Result = new IntPtr(1);
@@ -557,19 +557,19 @@ namespace keys2xinput_gui
                 // signed wheel delta. On 64-bit the value is cut to 32 bits before the shift, so
                 // the sign of the delta survives.
                 UInt32 btn = (UInt32)(((IntPtr.Size == 8) ? m.WParam.ToInt64() : m.WParam.ToInt32()) & 0xFFFF);
-                int WHEEL_DELTA = (((IntPtr.Size == 8) ? (int)m.WParam.ToInt64() : m.WParam.ToInt32()) >> 16);
+                int wheelDelta = (((IntPtr.Size == 8) ? (int)m.WParam.ToInt64() : m.WParam.ToInt32()) >> 16);
 
                 if ((btn & (uint)K2XCommon.WM_MBUTTONS.MK_CONTROL) == (uint)K2XCommon.WM_MBUTTONS.MK_CONTROL)
                 {
                     // One notch is 120, so each notch is one step; deltas under a notch divide to
                     // 0 and change nothing. Ctrl is tested first, so Ctrl+Shift changes only the
                     // font.
-                    OnFontSizeChanged(WHEEL_DELTA / 120);
+                    OnFontSizeChanged(wheelDelta / 120);
                     return;
                 }
                 if ((btn & (uint)K2XCommon.WM_MBUTTONS.MK_SHIFT) == (uint)K2XCommon.WM_MBUTTONS.MK_SHIFT)
                 {
-                    OnBrightnessChanged(WHEEL_DELTA / 120);
+                    OnBrightnessChanged(wheelDelta / 120);
                     return;
                 }
             }
@@ -622,7 +622,7 @@ namespace keys2xinput_gui
             // 65..100 and dark mode to 100..135.
             float incremental = scrollSpeed * (-5);
             color_mode_brightness += incremental;
-            if(colorMode == 0) // light
+            if(colorMode == CM.Light)
             {
                 if (color_mode_brightness > color_mode_light_brightness_max)
                     color_mode_brightness = color_mode_light_brightness_max;
@@ -1233,12 +1233,12 @@ namespace keys2xinput_gui
         /// </summary>
         private void bt_title_bar_MouseEnter(object sender, EventArgs e)
         {
-            ((Button)sender).ImageList = colorMode == 0 ? image_list_dmode : image_list_lmode;
+            ((Button)sender).ImageList = colorMode == CM.Light ? image_list_dmode : image_list_lmode;
         }
 
         public void bt_title_bar_MouseLeave(object sender, EventArgs e)
         {
-            ((Button)sender).ImageList = colorMode == 0 ? image_list_lmode : image_list_dmode;
+            ((Button)sender).ImageList = colorMode == CM.Light ? image_list_lmode : image_list_dmode;
         }
 
         private void bt_profile_button_MouseEnter(object sender, EventArgs e)
