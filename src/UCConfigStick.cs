@@ -121,7 +121,7 @@ namespace keys2xinput_gui
 
             // colorMode indexes every cm_* palette. The code only ever uses 0 and 1, as the "1 -
             // colorMode" lookups below show.
-            pb_download.Image = MForm.colorMode == 0 ? Resources.icons8_download_lmode_32 : Resources.icons8_download_dmode_32;
+            pb_download.Image = MForm.colorMode == CM.Light ? Resources.icons8_download_lmode_32 : Resources.icons8_download_dmode_32;
             BackColor = MForm.cm_background[MForm.colorMode];
             lb_enable_stick.ForeColor = MForm.cm_foreground[MForm.colorMode];
 
@@ -238,7 +238,7 @@ namespace keys2xinput_gui
 
             // The custom font size is turned into an offset from the 8.25 base. For example, 10.25
             // gives 9.25 + 2 = 11.25 for the binds tab.
-            float fontsize = MForm.customFontSize - 8.25F;
+            float fontsize = MForm.customFontSize - MainForm.DEFAULT_FONT_SIZE_APP;
             bt_binds.Font = new Font(rd_default.Font.FontFamily, DEFAULT_FONT_SIZE_BINDS_BUTTON + fontsize, rd_default.Font.Style, rd_default.Font.Unit, 0);
         }
 
@@ -380,7 +380,7 @@ namespace keys2xinput_gui
 
             uint gui_type_id = IniHelpers.GetUInt32Ini(ref local_profile, "settings", "gui_type", 0);
             // Unknown gui_type ids (4 and above) fall back to expert, the least restricted layout.
-            GUI_TYPE gui_type = gui_type_id < 4 ? (GUI_TYPE)gui_type_id : GUI_TYPE.CONFIG_EXPERT;
+            GUI_TYPE gui_type = gui_type_id < (uint)GUI_TYPE.GUI_TYPE_OUTOF_INDEX ? (GUI_TYPE)gui_type_id : GUI_TYPE.CONFIG_EXPERT;
             uint x360emulate_lstick_only = IniHelpers.GetUInt32Ini(ref local_profile, "settings", "emulate", 0);
             string section_name = bIsLeftThumbStick ? "left_thumb_stick" : "right_thumb_stick";
             // The gate shape is read from the profile here. ts_circle_CheckedChanged uses the live
@@ -641,7 +641,7 @@ namespace keys2xinput_gui
             pn_angles.Visible = !is_disabled;
 
             uint gui_type_id = IniHelpers.GetUInt32Ini(ref local_profile, "settings", "gui_type", 0);
-            GUI_TYPE gui_type = gui_type_id < 4 ? (GUI_TYPE)gui_type_id : GUI_TYPE.CONFIG_EXPERT;
+            GUI_TYPE gui_type = gui_type_id < (uint)GUI_TYPE.GUI_TYPE_OUTOF_INDEX ? (GUI_TYPE)gui_type_id : GUI_TYPE.CONFIG_EXPERT;
 
             lb_gate.Visible = !is_disabled && gui_type != GUI_TYPE.FORTNITE_BASIC;
             lb_gate_square.Visible = !is_disabled && gui_type != GUI_TYPE.FORTNITE_BASIC;
@@ -1325,7 +1325,7 @@ namespace keys2xinput_gui
             sl_speed.ValueChanged -= sl_speed_ValueChanged;
 
             uint gui_type_id = IniHelpers.GetUInt32Ini(ref local_profile, "settings", "gui_type", 0);
-            GUI_TYPE gui_type = gui_type_id < 4 ? (GUI_TYPE)gui_type_id : GUI_TYPE.CONFIG_EXPERT;
+            GUI_TYPE gui_type = gui_type_id < (uint)GUI_TYPE.GUI_TYPE_OUTOF_INDEX ? (GUI_TYPE)gui_type_id : GUI_TYPE.CONFIG_EXPERT;
             uint x360emulate_lstick_only = IniHelpers.GetUInt32Ini(ref local_profile, "settings", "emulate", 0);
             bool bcircle = ts_circle.Checked;
 
@@ -1400,11 +1400,11 @@ namespace keys2xinput_gui
                 {
                     animstep = 1;
                 }
-                int inverseMe = gb_binds.Enabled ? -1 : 1;
+                int direction = gb_binds.Enabled ? -1 : 1;
                 // The group box is placed from the button's current position, so it lags one step
                 // and stays about 1 px left of the flush edge.
-                gb_binds.Location = new Point((bt_binds.Location.X + bt_binds.Width) + animstep * inverseMe - 1, bt_binds.Location.Y + 2);
-                bt_binds.Location = new Point(bt_binds.Location.X + animstep * inverseMe, bt_binds.Location.Y);
+                gb_binds.Location = new Point((bt_binds.Location.X + bt_binds.Width) + animstep * direction - 1, bt_binds.Location.Y + 2);
+                bt_binds.Location = new Point(bt_binds.Location.X + animstep * direction, bt_binds.Location.Y);
             }
             if (bt_binds.Location.X == new_x)
             {
@@ -1456,7 +1456,7 @@ namespace keys2xinput_gui
             {
                 timer_download_pro_settings_animation.Interval = 40;
                 // pb_download.Enabled acts as the direction flag. Disabled means slide down, as
-                // inverseMe reads below.
+                // direction reads below.
                 pb_download.Enabled = false;
                 pn_download_anim_seq = 3;
             }
@@ -1488,11 +1488,11 @@ namespace keys2xinput_gui
                 {
                     animstep = 1;
                 }
-                int inverseMe = (!pb_download.Enabled) ? 1 : -1;
-                lb_download.Location = new Point(lb_download.Location.X, lb_download.Location.Y + animstep * inverseMe);
+                int direction = (!pb_download.Enabled) ? 1 : -1;
+                lb_download.Location = new Point(lb_download.Location.X, lb_download.Location.Y + animstep * direction);
                 if (pn_download_anim_seq == 1)
                 {
-                    pb_download.Location = new Point(pb_download.Location.X, pb_download.Location.Y + animstep * inverseMe);
+                    pb_download.Location = new Point(pb_download.Location.X, pb_download.Location.Y + animstep * direction);
                 }
             }
             if (lb_download.Location.Y == new_y)
