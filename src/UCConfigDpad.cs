@@ -161,90 +161,90 @@ namespace keys2xinput_gui
         /// </summary>
         void InitButtons()
         {
-            UInt32 tmp;
+            UInt32 keyId;
 
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "left_key", 0);
-            bt_edit_left_key.Tag = (byte)tmp;
-            if ((byte)tmp != 0)
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "left_key", 0);
+            bt_edit_left_key.Tag = (byte)keyId;
+            if ((byte)keyId != 0)
             {
-                bt_edit_left_key.Text = K2XCommon.GetKeyDescription((byte)tmp);
+                bt_edit_left_key.Text = K2XCommon.GetKeyDescription((byte)keyId);
             }
             else
             {
                 bt_edit_left_key.Text = "...";
             }
 
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "right_key", 0);
-            bt_edit_right_key.Tag = (byte)tmp;
-            if ((byte)tmp != 0)
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "right_key", 0);
+            bt_edit_right_key.Tag = (byte)keyId;
+            if ((byte)keyId != 0)
             {
-                bt_edit_right_key.Text = K2XCommon.GetKeyDescription((byte)tmp);
+                bt_edit_right_key.Text = K2XCommon.GetKeyDescription((byte)keyId);
             }
             else
             {
                 bt_edit_right_key.Text = "...";
             }
 
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "up_key", 0);
-            bt_edit_up_key.Tag = (byte)tmp;
-            if ((byte)tmp != 0)
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "up_key", 0);
+            bt_edit_up_key.Tag = (byte)keyId;
+            if ((byte)keyId != 0)
             {
-                bt_edit_up_key.Text = K2XCommon.GetKeyDescription((byte)tmp);
+                bt_edit_up_key.Text = K2XCommon.GetKeyDescription((byte)keyId);
             }
             else
             {
                 bt_edit_up_key.Text = "...";
             }
 
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "down_key", 0);
-            bt_edit_down_key.Tag = (byte)tmp;
-            if ((byte)tmp != 0)
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "down_key", 0);
+            bt_edit_down_key.Tag = (byte)keyId;
+            if ((byte)keyId != 0)
             {
-                bt_edit_down_key.Text = K2XCommon.GetKeyDescription((byte)tmp);
+                bt_edit_down_key.Text = K2XCommon.GetKeyDescription((byte)keyId);
             }
             else
             {
                 bt_edit_down_key.Text = "...";
             }
 
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "left_key2", 0);
-            bt_edit_left2_key.Tag = (byte)tmp;
-            if ((byte)tmp != 0)
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "left_key2", 0);
+            bt_edit_left2_key.Tag = (byte)keyId;
+            if ((byte)keyId != 0)
             {
-                bt_edit_left2_key.Text = K2XCommon.GetKeyDescription((byte)tmp);
+                bt_edit_left2_key.Text = K2XCommon.GetKeyDescription((byte)keyId);
             }
             else
             {
                 bt_edit_left2_key.Text = "...";
             }
 
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "right_key2", 0);
-            bt_edit_right2_key.Tag = (byte)tmp;
-            if ((byte)tmp != 0)
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "right_key2", 0);
+            bt_edit_right2_key.Tag = (byte)keyId;
+            if ((byte)keyId != 0)
             {
-                bt_edit_right2_key.Text = K2XCommon.GetKeyDescription((byte)tmp);
+                bt_edit_right2_key.Text = K2XCommon.GetKeyDescription((byte)keyId);
             }
             else
             {
                 bt_edit_right2_key.Text = "...";
             }
 
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "up_key2", 0);
-            bt_edit_up2_key.Tag = (byte)tmp;
-            if ((byte)tmp != 0)
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "up_key2", 0);
+            bt_edit_up2_key.Tag = (byte)keyId;
+            if ((byte)keyId != 0)
             {
-                bt_edit_up2_key.Text = K2XCommon.GetKeyDescription((byte)tmp);
+                bt_edit_up2_key.Text = K2XCommon.GetKeyDescription((byte)keyId);
             }
             else
             {
                 bt_edit_up2_key.Text = "...";
             }
 
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "down_key2", 0);
-            bt_edit_down2_key.Tag = (byte)tmp;
-            if ((byte)tmp != 0)
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "down_key2", 0);
+            bt_edit_down2_key.Tag = (byte)keyId;
+            if ((byte)keyId != 0)
             {
-                bt_edit_down2_key.Text = K2XCommon.GetKeyDescription((byte)tmp);
+                bt_edit_down2_key.Text = K2XCommon.GetKeyDescription((byte)keyId);
             }
             else
             {
@@ -254,14 +254,12 @@ namespace keys2xinput_gui
             // Same detach-and-reattach pattern as the SOCD box, so loading the stored state does
             // not count as a user change.
             ts_enabled.CheckedChanged -= ts_enabled_CheckedChanged;
-            tmp = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "enabled", 0);
-            ts_enabled.Checked = (tmp != 0);
+            keyId = IniHelpers.GetUInt32Ini(ref local_profile, "dpad", "enabled", 0);
+            ts_enabled.Checked = (keyId != 0);
             ts_enabled.CheckedChanged += ts_enabled_CheckedChanged;
 
-            // The bind panel is shown only while the pad is enabled; the double negation reduces
-            // to pn_binds.Visible = ts_enabled.Checked.
-            bool bEnabled = !ts_enabled.Checked;
-            pn_binds.Visible = !bEnabled;
+            // The bind panel is shown only while the pad is enabled.
+            pn_binds.Visible = ts_enabled.Checked;
         }
 
         /// <summary>
@@ -270,7 +268,7 @@ namespace keys2xinput_gui
         /// </summary>
         private void ApplyFieldsToIni()
         {
-            IniHelpers.SetUInt32Ini(ref local_profile, "dpad", "enabled", (UInt32)(ts_enabled.Checked ? 1 : 0), false);
+            IniHelpers.SetUInt32Ini(ref local_profile, "dpad", "enabled", ts_enabled.Checked ? 1U : 0U, false);
             // The stored value is the list position, so the order of socd_desc_x360 and
             // socd_desc_ds4 defines the meaning of each saved number; both lists must keep a
             // shared prefix.
@@ -311,14 +309,14 @@ namespace keys2xinput_gui
         /// </summary>
         void bt_edit_key_Click(object sender, System.EventArgs e)
         {
-            using (DialogChangeBind NewDialog = new DialogChangeBind())
+            using (DialogChangeBind dlg = new DialogChangeBind())
             {
-                NewDialog.MForm = MForm;
+                dlg.MForm = MForm;
                 // Any result other than Cancel is taken as a new binding.
-                if (NewDialog.ShowDialog(this) != DialogResult.Cancel)
+                if (dlg.ShowDialog(this) != DialogResult.Cancel)
                 {
-                    byte new_key = NewDialog.newKey;
-                    (sender as Button).Text = NewDialog.newKeyString;
+                    byte new_key = dlg.newKey;
+                    (sender as Button).Text = dlg.newKeyString;
                     (sender as Button).Tag = new_key;
 
                     bHasChanges = true;
@@ -342,8 +340,7 @@ namespace keys2xinput_gui
             bHasChanges = true;
             SetButtons();
 
-            bool bEnabled = !ts_enabled.Checked;
-            pn_binds.Visible = !bEnabled;
+            pn_binds.Visible = ts_enabled.Checked;
         }
 
         /// <summary>
