@@ -92,8 +92,7 @@ namespace keys2xinput_gui
 		private void updateTextHotKey()
 		{
 			//Generate a string that shows the complete hotkey (for info only)
-			String hotkeyText;
-			hotkeyText = "";
+			String hotkeyText = "";
 			if (ts_alt.Checked) hotkeyText += "ALT + ";
 			if (ts_ctrl.Checked) hotkeyText += "CTRL + ";
 			if (ts_shift.Checked) hotkeyText += "SHIFT + ";

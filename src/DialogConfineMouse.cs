@@ -91,34 +91,34 @@ public class DialogConfineMouse : DialogBase
         Text = MForm.K2XLang.DialogConfineMouseText.lb_title;
 
         bt_cancel.Text = MForm.K2XLang.genericText.Cancel;
-        bt_cancel.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        bt_cancel.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         bt_ok.Text = MForm.K2XLang.genericText.Ok;
-        bt_ok.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        bt_ok.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         lb_border.Text = MForm.K2XLang.DialogConfineMouseText.lb_border;
-        lb_border.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        lb_border.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         lb_root.Text = MForm.K2XLang.DialogConfineMouseText.lb_root;
-        lb_root.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        lb_root.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         lb_client.Text = MForm.K2XLang.DialogConfineMouseText.lb_client;
-        lb_client.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        lb_client.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         lb_padding.Text = MForm.K2XLang.DialogConfineMouseText.lb_padding;
-        lb_padding.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        lb_padding.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         lb_left.Text = MForm.K2XLang.genericText.Left;
-        lb_left.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        lb_left.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         lb_right.Text = MForm.K2XLang.genericText.Right;
-        lb_right.RightToLeft= MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        lb_right.RightToLeft= MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         lb_top.Text = MForm.K2XLang.DialogConfineMouseText.lb_top;
-        lb_top.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        lb_top.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
 
         lb_bottom.Text = MForm.K2XLang.DialogConfineMouseText.lb_bottom;
-        lb_bottom.RightToLeft = MForm.K2XLang.RTL == true ? RightToLeft.Yes : RightToLeft.No;
+        lb_bottom.RightToLeft = MForm.K2XLang.RTL ? RightToLeft.Yes : RightToLeft.No;
     }
 
     /// <summary>
@@ -182,7 +182,7 @@ public class DialogConfineMouse : DialogBase
         {
             pad_left = (int)nud_left.Maximum;
         }
-        nud_left.Value = (decimal)pad_left;
+        nud_left.Value = pad_left;
 
         if(pad_right < (int)nud_right.Minimum)
         {
@@ -192,7 +192,7 @@ public class DialogConfineMouse : DialogBase
         {
             pad_right = (int)nud_right.Maximum;
         }
-        nud_right.Value = (decimal)pad_right;
+        nud_right.Value = pad_right;
 
         if(pad_top < (int)nud_top.Minimum)
         {
@@ -202,7 +202,7 @@ public class DialogConfineMouse : DialogBase
         {
             pad_top = (int)nud_top.Maximum;
         }
-        nud_top.Value = (decimal)pad_top;
+        nud_top.Value = pad_top;
 
         if(pad_bottom < (int)nud_bottom.Minimum)
         {
@@ -212,7 +212,7 @@ public class DialogConfineMouse : DialogBase
         {
             pad_bottom = (int)nud_bottom.Maximum;
         }
-        nud_bottom.Value = (decimal)pad_bottom;
+        nud_bottom.Value = pad_bottom;
 
         // Handlers are reattached only after every control holds its loaded value, so from here on
         // any edit counts as a change.
@@ -232,19 +232,19 @@ public class DialogConfineMouse : DialogBase
         // Starts from zero, so bits above 8 passed into SetValues are not carried back. For
         // example, border plus padding gives 1 | 8 = 9.
         confine_opt = 0;
-        if(ts_subtract_resize.Checked == true)
+        if(ts_subtract_resize.Checked)
         {
             confine_opt |= 1u;
         }
-        if(ts_use_point_window.Checked == true)
+        if(ts_use_point_window.Checked)
         {
             confine_opt |= 2u;
         }
-        if(ts_use_client_rect.Checked == true)
+        if(ts_use_client_rect.Checked)
         {
             confine_opt |= 4u;
         }
-        if(ts_use_padding.Checked == true)
+        if(ts_use_padding.Checked)
         {
             confine_opt |= 8u;
         }

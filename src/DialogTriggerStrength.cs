@@ -45,7 +45,7 @@ namespace keys2xinput_gui
         private void sl_strength_ValueChanged(object sender, EventArgs e)
         {
             // Maps the 0–255 slider to a percentage, e.g. 128 / 255 * 100 = 50.20.
-            float value = (((float)((float)sl_strength.Value)) / 255f) * 100;
+            float value = ((float)sl_strength.Value / 255f) * 100;
             // A fixed en-US format keeps the dot as decimal separator on any system locale.
             lb_strength.Text = value.ToString("0.00", new CultureInfo("en-US").NumberFormat) + "%";
         }
@@ -61,7 +61,7 @@ namespace keys2xinput_gui
         /// </summary>
         public void SetTriggerValue(uint strength)
         {
-            sl_strength.Value = (decimal)strength;
+            sl_strength.Value = strength;
         }
     }
 }
